@@ -438,6 +438,7 @@ namespace Peer_TBL_Editor
 			this.MenuHelpAbout.Text = UILangPlugin.MenuHelpAbout;
 			this.StringGridCol1.HeaderText = UILangPlugin.Keys;
 			this.StringGridCol2.HeaderText = UILangPlugin.Values;
+			this.StringGrid.Invalidate();
 		}
 
 		private void MainForm_Load(object sender, System.EventArgs e)

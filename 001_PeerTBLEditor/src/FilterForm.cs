@@ -98,15 +98,12 @@ namespace Peer_TBL_Editor
 			// FilterForm
 			// 
 			this.AcceptButton = this.ctlFilter;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
 			this.CancelButton = this.ctlCancel;
 			this.ClientSize = new System.Drawing.Size(342, 60);
-			this.ControlBox = false;
 			this.Controls.Add(this.ctlCancel);
 			this.Controls.Add(this.ctlFilter);
 			this.Controls.Add(this.FilterText);
 			this.Controls.Add(this.FilterLabel);
-			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name = "FilterForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

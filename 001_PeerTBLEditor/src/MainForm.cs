@@ -766,10 +766,19 @@ namespace Peer_TBL_Editor
 		}
 
 		/// <summary>
+		/// Ends the grid's edit in progress without writing its text to the table.
+		/// </summary>
+		private void DropGridEdit()
+		{
+			this.StringGrid.EndEdit(this.StringGridStyle.GridColumnStyles[this.StringGrid.CurrentCell.ColumnNumber], this.StringGrid.CurrentCell.RowNumber, true);
+		}
+
+		/// <summary>
 		/// Takes the table back to how it was when last opened, imported or saved.
 		/// </summary>
 		private void MenuEditUndo_Click(object sender, System.EventArgs e)
 		{
+			DropGridEdit();
 			StringTable.RejectChanges();
 		}
 
@@ -796,8 +805,12 @@ namespace Peer_TBL_Editor
 			new SearchForm(this);
 		}
 
+		/// <summary>
+		/// Shows the table's current contents in the grid again, also in the cell being edited.
+		/// </summary>
 		private void MenuEditRefresh_Click(object sender, System.EventArgs e)
 		{
+			DropGridEdit();
 			this.StringGrid.Refresh();
 		}
 	}

@@ -299,7 +299,7 @@ namespace Peer_TBL_Editor
 						{
 							// Only one column is in play: keep it and advance the row, wrapping to
 							// 0.
-							nCurRow = (nCurRow+1) % MForm.StringGrid.VisibleRowCount;
+							nCurRow = (nCurRow+1) % MForm.StringTable.Rows.Count;
 							bLeftStartRow = true;
 						}
 						// Ends the loop even with no hit, so a table without matches stops after

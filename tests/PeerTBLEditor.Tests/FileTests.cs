@@ -98,4 +98,16 @@ public class FileTests : EditorTest
 		Assert.Equal("Corrupt File: " + sFileName, MForm.MainStatusPanel1.Text);
 		Assert.Equal(0, MForm.StringTable.Rows.Count);
 	}
+
+	[Fact]
+	public void AFileHeldOpenOrMissingIsReported()
+	{
+		using (FileStream Held = new FileStream(sFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+		{
+			MForm.OpenTBL(sFileName);
+			Assert.Equal("Error: File opened by another program", MForm.MainStatusPanel1.Text);
+		}
+		MForm.ImportText(sFileName + ".missing");
+		Assert.Equal("Could Not Open File", MForm.MainStatusPanel1.Text);
+	}
 }

@@ -243,11 +243,11 @@ namespace Peer_TBL_Editor
 					{
 						this.sCurStr = this.FindText.Text;
 
-						// Restart at the key column of the current row, and record that row for
-						// the wrap check.
+						// Restart at the first checked column of the current row, and record that
+						// row for the wrap check.
 						this.nStrIndex = 0;
 						this.nStartRow = this.nCurRow;
-						this.nCurCol = 0;
+						this.nCurCol = this.chkKeys.Checked ? 0 : 1;
 						this.bLeftStartRow = false;
 					}
 
@@ -330,7 +330,12 @@ namespace Peer_TBL_Editor
 		private void ctlReplace_Click(object sender, System.EventArgs e)
 		{
 			// значения в таблице?
-			if (MForm.StringTable.Rows.Count > 0)
+			if (MForm.StringTable.Rows.Count > 0 && this.sCurStr == "")
+			{
+				// No hit is selected, before any Find or after No more found: find one first.
+				ctlFind_Click(sender, e);
+			}
+			else if (MForm.StringTable.Rows.Count > 0)
 			{
 				System.Windows.Forms.TextBox selBox = (nCurCol == 1) ? MForm.StringGridCol2.TextBox : MForm.StringGridCol1.TextBox;
 				// еще не дошли до конца строки
@@ -364,7 +369,8 @@ namespace Peer_TBL_Editor
 			if (MForm.StringTable.Rows.Count > 0)
 			{
 				// проходим по всем строкам таблицы
-				for (int i = 0; i < MForm.StringTable.Rows.Count; i++)
+				// An empty Find text has nothing to replace.
+				for (int i = 0; i < MForm.StringTable.Rows.Count && this.FindText.Text.Length > 0; i++)
 				{
 					// получаем текущее значение из строки таблицы
 					string sValue;

@@ -41,7 +41,7 @@ namespace PeerTBLLat
 			{
 				sValue = sValue.Replace(""+pc, "\uC300"+(char)(pc - 64));
 			}
-			for (;pc < 288; pc ++)
+			for (;pc < 320; pc ++)
 			{
 				sValue = sValue.Replace(""+pc, "\uC400"+(char)(pc - 128));
 			}
@@ -142,7 +142,7 @@ namespace PeerTBLLat
 			iIndex = sValue.IndexOf("Ä");
 			while (iIndex > -1 && iIndex < sValue.Length - 1)
 			{
-				if (sValue[iIndex+1] > (char)121 && sValue[iIndex+1] < (char)159)
+				if (sValue[iIndex+1] > (char)121 && sValue[iIndex+1] < (char)192)
 				{
 					sValue = sValue.Replace("Ä" + sValue[iIndex+1], ""+((char)(128 + sValue[iIndex+1])));
 				}

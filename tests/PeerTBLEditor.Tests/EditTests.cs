@@ -75,6 +75,10 @@ public class EditTests : EditorTest
 		Assert.Equal(2, MForm.StringGrid.CurrentCell.RowNumber);
 		Click("ctlFind");
 		Assert.Equal("No more occurences found", MForm.MainStatusPanel1.Text);
+		// Keys are unchecked, so a new search skips the key column.
+		SForm.Controls["FindText"].Text = "k";
+		Click("ctlFind");
+		Assert.Equal("No more occurences found", MForm.MainStatusPanel1.Text);
 	}
 
 	[Fact]
@@ -95,10 +99,15 @@ public class EditTests : EditorTest
 		AddRows("k1", "cat hat");
 		OpenSearch("at");
 		SForm.Controls["ReplaceText"].Text = "og";
-		Click("ctlFind");
+		// With no hit selected, Replace only finds one: before any Find and after No more found.
+		Click("ctlReplace");
+		Assert.Equal(new object[] {"k1", "cat hat"}, MForm.StringTable.Rows[0].ItemArray);
+		Assert.Equal(1, MForm.StringGridCol2.TextBox.SelectionStart);
 		Click("ctlReplace");
 		Assert.Equal("cog hat", MForm.StringTable.Rows[0][1]);
 		Assert.Equal(5, MForm.StringGridCol2.TextBox.SelectionStart);
+		Click("ctlReplace");
+		Assert.Equal("cog hog", MForm.StringTable.Rows[0][1]);
 		Click("ctlReplace");
 		Assert.Equal("cog hog", MForm.StringTable.Rows[0][1]);
 	}
@@ -112,6 +121,9 @@ public class EditTests : EditorTest
 		Click("ctlReplaceAll");
 		Assert.Equal(new object[] {"a1", "x2", "b1", "xx"}, new[] {MForm.StringTable.Rows[0][0], MForm.StringTable.Rows[0][1], MForm.StringTable.Rows[1][0], MForm.StringTable.Rows[1][1]});
 		Assert.Equal("All values replaced", MForm.MainStatusPanel1.Text);
+		SForm.Controls["FindText"].Text = "";
+		Click("ctlReplaceAll");
+		Assert.Equal("xx", MForm.StringTable.Rows[1][1]);
 	}
 
 	[Fact]

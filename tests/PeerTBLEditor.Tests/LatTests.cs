@@ -17,6 +17,8 @@ public class LatTests
 	{
 		Assert.Equal("\u00C3\u00A9t\u00C2\u00A3\u00C3\u0083\u00C5\u0093", Lat.EncodeString("ét£Ãœ"));
 		Assert.Equal("ét£Ãœ", Lat.DecodeString("\u00C3\u00A9t\u00C2\u00A3\u00C3\u0083\u00C5\u0093"));
+		Assert.Equal("\u00C4\u009F\u00C4\u00A0\u00C5\u0081", Lat.EncodeString("ğĠŁ"));
+		Assert.Equal("ğĠŁ", Lat.DecodeString("\u00C4\u009F\u00C4\u00A0\u00C5\u0081"));
 	}
 
 	[Fact]

@@ -234,7 +234,7 @@ namespace Peer_TBL_Editor
 		{
 			if (this.chkKeys.Checked || this.chkValues.Checked)
 			{
-				if (MForm.StringTable.Rows.Count > 0)
+				if (MForm.StringTable.DefaultView.Count > 0)
 				{
 					MForm.MainStatusPanel1.Text = "";
 
@@ -287,7 +287,7 @@ namespace Peer_TBL_Editor
 						{
 							// Go to the next row's key column, wrapping, so row 2 of 3 becomes row
 							// 0.
-							nCurRow = (nCurRow+1) % MForm.StringTable.Rows.Count;
+							nCurRow = (nCurRow+1) % MForm.StringTable.DefaultView.Count;
 							bLeftStartRow = true;
 							nCurCol = 0;
 						}
@@ -299,7 +299,7 @@ namespace Peer_TBL_Editor
 						{
 							// Only one column is in play: keep it and advance the row, wrapping to
 							// 0.
-							nCurRow = (nCurRow+1) % MForm.StringTable.Rows.Count;
+							nCurRow = (nCurRow+1) % MForm.StringTable.DefaultView.Count;
 							bLeftStartRow = true;
 						}
 						// Ends the loop even with no hit, so a table without matches stops after
@@ -330,12 +330,12 @@ namespace Peer_TBL_Editor
 		private void ctlReplace_Click(object sender, System.EventArgs e)
 		{
 			// значения в таблице?
-			if (MForm.StringTable.Rows.Count > 0 && this.sCurStr == "")
+			if (MForm.StringTable.DefaultView.Count > 0 && this.sCurStr == "")
 			{
 				// No hit is selected, before any Find or after No more found: find one first.
 				ctlFind_Click(sender, e);
 			}
-			else if (MForm.StringTable.Rows.Count > 0)
+			else if (MForm.StringTable.DefaultView.Count > 0)
 			{
 				System.Windows.Forms.TextBox selBox = (nCurCol == 1) ? MForm.StringGridCol2.TextBox : MForm.StringGridCol1.TextBox;
 				// еще не дошли до конца строки
@@ -366,11 +366,11 @@ namespace Peer_TBL_Editor
 		private void ctlReplaceAll_Click(object sender, System.EventArgs e)
 		{
 			// значения в таблице?
-			if (MForm.StringTable.Rows.Count > 0)
+			if (MForm.StringTable.DefaultView.Count > 0)
 			{
 				// проходим по всем строкам таблицы
 				// An empty Find text has nothing to replace.
-				for (int i = 0; i < MForm.StringTable.Rows.Count && this.FindText.Text.Length > 0; i++)
+				for (int i = 0; i < MForm.StringTable.DefaultView.Count && this.FindText.Text.Length > 0; i++)
 				{
 					// получаем текущее значение из строки таблицы
 					string sValue;

@@ -135,5 +135,11 @@ public class EditTests : EditorTest
 		((CheckBox) SForm.Controls["chkValues"]).Checked = false;
 		Click("ctlFind");
 		Assert.Equal("Nothing checked", MForm.MainStatusPanel1.Text);
+		// Find goes round the grid's rows alone, not the table's rows that a filter hides.
+		((CheckBox) SForm.Controls["chkValues"]).Checked = true;
+		AddRows("k1", "b", "k2", "c");
+		MForm.SetFilter("c");
+		Click("ctlFind");
+		Assert.Equal("No more occurences found", MForm.MainStatusPanel1.Text);
 	}
 }

@@ -238,14 +238,17 @@ namespace Peer_TBL_Editor
 				{
 					MForm.MainStatusPanel1.Text = "";
 
-					// def starting string from FindText (SForm) box
-					if (this.sCurStr != this.FindText.Text)
+					// def starting string from FindText (SForm) box; start again too when a filter
+					// or a deleted row has left the cursor or its start row past the grid's rows
+					if (this.sCurStr != this.FindText.Text || this.nCurRow >= MForm.StringTable.DefaultView.Count || this.nStartRow >= MForm.StringTable.DefaultView.Count)
 					{
 						this.sCurStr = this.FindText.Text;
 
-						// Restart at the first checked column of the current row, and record that
-						// row for the wrap check.
+						// Restart at the first checked column of the current row, or of row 0 when
+						// the grid has lost that row, and record that row for the wrap check.
 						this.nStrIndex = 0;
+						if (this.nCurRow >= MForm.StringTable.DefaultView.Count)
+							this.nCurRow = 0;
 						this.nStartRow = this.nCurRow;
 						this.nCurCol = this.chkKeys.Checked ? 0 : 1;
 						this.bLeftStartRow = false;

@@ -91,6 +91,11 @@ public class EditTests : EditorTest
 		Click("ctlFind");
 		Assert.Equal(59, MForm.StringGrid.CurrentCell.RowNumber);
 		Assert.Equal("needle", MForm.StringGridCol2.TextBox.SelectedText);
+		// A filter that leaves the grid one row starts the search again from its first row.
+		MForm.SetFilter("needle");
+		Click("ctlFind");
+		Assert.Equal(0, MForm.StringGrid.CurrentCell.RowNumber);
+		Assert.Equal("needle", MForm.StringGridCol2.TextBox.SelectedText);
 	}
 
 	[Fact]

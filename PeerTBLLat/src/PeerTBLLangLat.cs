@@ -30,8 +30,8 @@ namespace PeerTBLLat
 			sValue = sValue.Replace("Ã","\uC300\u0083");
 
 			//inverse of decode
-			char pc = (char)(0xa0);
-			for (;pc < (char)192; pc++)
+			char pc = (char)0xa0;
+			for (;pc < 192; pc++)
 			{
 				// Lead bytes are first written as private 0xC200-0xC500 markers so later loops,
 				// which also match 0xC2-0xC5, cannot re-encode a lead byte just inserted.
@@ -108,7 +108,7 @@ namespace PeerTBLLat
 			// nothing at the same index, to avoid looping forever.
 			while (iIndex > -1 && iIndex < sValue.Length - 1)
 			{
-				if (sValue[iIndex+1] >= (char)160 && sValue[iIndex+1] < (char)192)
+				if (sValue[iIndex+1] >= 160 && sValue[iIndex+1] < 192)
 				{
 					sValue = sValue.Replace("Â","");
 				}
@@ -126,7 +126,7 @@ namespace PeerTBLLat
 			iIndex = sValue.IndexOf("Ã");
 			while (iIndex > -1 && iIndex < sValue.Length - 1)
 			{
-				if (sValue[iIndex+1] >= (char)128 && sValue[iIndex+1] < (char)192)
+				if (sValue[iIndex+1] >= 128 && sValue[iIndex+1] < 192)
 				{
 					// Adds 0xFF40 rather than 64 so the result lands outside the range the later
 					// "Ä" and "Å" passes test; e.g. "Ã" + 0x89 becomes 0xFFC9 for now.
@@ -142,7 +142,7 @@ namespace PeerTBLLat
 			iIndex = sValue.IndexOf("Ä");
 			while (iIndex > -1 && iIndex < sValue.Length - 1)
 			{
-				if (sValue[iIndex+1] > (char)121 && sValue[iIndex+1] < (char)192)
+				if (sValue[iIndex+1] > 121 && sValue[iIndex+1] < 192)
 				{
 					sValue = sValue.Replace("Ä" + sValue[iIndex+1], ""+((char)(128 + sValue[iIndex+1])));
 				}
@@ -157,7 +157,7 @@ namespace PeerTBLLat
 			iIndex = sValue.IndexOf("Å");
 			while (iIndex > -1 && iIndex < sValue.Length - 1)
 			{
-				if (sValue[iIndex+1] > (char)121 && sValue[iIndex+1] < (char)192)
+				if (sValue[iIndex+1] > 121 && sValue[iIndex+1] < 192)
 				{
 					sValue = sValue.Replace("Å" + sValue[iIndex+1], ""+((char)(192 + sValue[iIndex+1])));
 				}
@@ -171,7 +171,7 @@ namespace PeerTBLLat
 
 			// Folds the 0xFFC0-0xFFFF placeholders left by the "Ã" pass back to 192-255, e.g.
 			// 0xFFC9 becomes 0xC9.
-			for (char replace = (char)0; replace < (char)0x40; replace++)
+			for (char replace = (char)0; replace < 0x40; replace++)
 			{
 				sValue = sValue.Replace((char)(replace+0xffc0), (char)(replace+192));
 			}
